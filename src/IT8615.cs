@@ -378,12 +378,15 @@ namespace IT8615
         public void ExceuteAction(string sActionName, string sParamters)
         {
             // Names here are compared in lower case.
-            if (sActionName.ToLower() == "setoutputon")
+            if (FForm == null) return;
+            if (sActionName.ToLower() == "setinputon")
             {
+                FForm.OpenInput();
                 return;
             }
-            if (sActionName.ToLower() == "setoutputoff")
+            if (sActionName.ToLower() == "setinputoff")
             {
+                FForm.CloseInput();
                 return;
             }
             if (sActionName.ToLower() == "setvoltcurr")

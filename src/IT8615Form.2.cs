@@ -204,10 +204,10 @@ namespace IT8615
         {
             btnILimit.Visible = false;
             edtILimitValue.Visible = false;
-            // The active mode is read from whichever button is drawn magenta.
-            // ClearOperationModeStatue resets all four to blue, so at most one should be magenta.
+            // The active mode is read from whichever button is drawn orange.
+            // ClearOperationModeStatue resets all four to blue, so at most one should be orange.
             // If none is, the limits are left as they were.
-            if (btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
+            if (btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 // The minimum and maximum are set before Value, so the default is checked against
                 // the new range rather than the previous mode's range.
@@ -269,7 +269,7 @@ namespace IT8615
                 }
             }
 
-            else if (btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
+            else if (btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 this.edtSetValue.ValueMin = FcMaxMinValue.fMinVoltage;  //最小值设置
                 this.edtSetValue.ValueMax = FcMaxMinValue.fMaxVoltage;
@@ -292,7 +292,7 @@ namespace IT8615
                 edtSetTOutValue.Left = edtSetPFValue.Left;
             }
 
-            else if (btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
+            else if (btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 this.edtSetValue.ValueMin = FcMaxMinValue.fMinRes;  //R的范围
                 this.edtSetValue.ValueMax = FcMaxMinValue.fMaxRes;  //R的范围
@@ -312,7 +312,7 @@ namespace IT8615
                 edtSetTOutValue.Left = edtSetCFValue.Left;
             }
 
-            else if (btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.MagentaWithBackground)
+            else if (btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 edtSetValue.ValueMin = FcMaxMinValue.fMinPower;  //功率最小值大于0
                 edtSetValue.ValueMax = FcMaxMinValue.fMaxPower;

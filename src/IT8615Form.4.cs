@@ -8,69 +8,6 @@ namespace IT8615
 {
     public partial class IT8615Form : Form
     {
-        /// <summary>
-        /// The status word is 64 bits wide, so these masks are long. OV is 2^33 = 8589934592, OP is
-        /// 2^34, and OT is 2^35.
-        /// </summary>
-        private const long ST_OV = 8589934592;//OV位
-
-        private const long ST_OP = 17179869184;//OP位
-
-        private const long ST_OT = 34359738368;//OT位
-
-        /// <summary>
-        /// OC RMS is 2^40 and OC PEAK is 2^41.
-        /// </summary>
-        private const long ST_OCRMS = 1099511627776;//OC RMS位
-
-        private const long ST_OCPEAK = 2199023255552;//OC PEAK位
-
-        /// <summary>
-        /// FE is 2^45, UV is 2^43, and LDF is 2^46. The masks are single bits and need not follow
-        /// their declaration order.
-        /// </summary>
-        private const long ST_FE = 35184372088832;
-
-        private const long ST_UV = 8796093022208;//Under Voltage
-
-        private const long ST_LDF = 70368744177664;
-
-        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanelMeter;
-        private AxisDigitalLibrary.AxiSwitchToggleX switchInputOnOff;
-        private AxisDigitalLibrary.AxiLedRectangleX ledOV;
-        private AxisDigitalLibrary.AxiLedRectangleX ledOT;
-        private AxisDigitalLibrary.AxiLedRectangleX ledOP;
-        private AxisDigitalLibrary.AxiLedRectangleX ledOCRms;
-        private AxisDigitalLibrary.AxiLedRectangleX ledOCPeak;
-        private AxisDigitalLibrary.AxiLedRectangleX ledLDF;
-        private DevComponents.DotNetBar.ButtonItem btnClearProtect;
-        private AxisDigitalLibrary.AxiLedRectangleX ledUV;
-        private AxisDigitalLibrary.AxiLedRectangleX ledFE;
-        public AxisAnalogLibrary.AxiAnalogOutputX edtSetTOutValue;
-        public System.Windows.Forms.Button btnSetToutValue;
-        private DevComponents.DotNetBar.ButtonX btnProgramRun;
-
-        /// <summary>
-        /// Hardware address that is passed to every device command.
-        /// </summary>
-        private int FiHardwareAddr;//HWID
-        private Thread FReadMeterDataThread;
-        private Thread FReadHarmonicsDataThread;
-        private MeterDataField FMeterData;
-        private DeviceSettingProperty FcDeviceSettingProperty;
-
-        /// <summary>
-        /// Set in updateMeterValue whenever any protection bit is active.
-        /// </summary>
-        private Boolean FbProtect;
-
-        private Dictionary<String, String> FlanguageList;
-        /// <summary>
-        /// 防止第一次更新状态时的操作
-        /// </summary>
-        private bool FbFirstRun;
-        //保存小数点
-        private string FsDecimalPoint;
 
         #region 设备参数读取设置
         /// <summary>
@@ -693,7 +630,6 @@ namespace IT8615
             }
         }
 
-        delegate void UpdateCommnuicationError();
         /// <summary>
         /// Runs on the UI thread after polling has stopped. It holds LockMeterData while it reports
         /// the failure and unlinks the device.
@@ -713,10 +649,6 @@ namespace IT8615
             
         }
 
-        /// <summary>
-        /// 刷新读取到的数据
-        /// </summary>
-        delegate void UpdateMeterValue();
         /// <summary>
         /// Runs on the UI thread through Invoke. It copies FMeterData into the meter cells whose
         /// Caption matches, then updates the protection LEDs and the input switch.

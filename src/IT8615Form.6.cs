@@ -705,7 +705,7 @@ namespace IT8615
             // The separator used when writing CSV is the first character of the locale string
             // returned here. It is kept in FsCSV.
             StringBuilder lpLCData = new StringBuilder(255);
-            GetLocaleInfo(0x800, (uint)0xC, lpLCData, 255);
+            GetLocaleInfo(0x800, 0xC, lpLCData, 255);
             string str = lpLCData.ToString();
             FsCSV = str.ToCharArray()[0];
 

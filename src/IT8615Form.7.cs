@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
-using CustomComponent;
 using DevComponents.DotNetBar;
 using ZedGraph;
 namespace IT8615
@@ -19,7 +18,7 @@ namespace IT8615
         private void btnCR_Click(object sender, EventArgs e)
         {
             ClearOperationModeStatue();
-            ((ButtonX)sender).ColorTable = DevComponents.DotNetBar.eButtonColor.MagentaWithBackground;
+            ((ButtonX)sender).ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             int iControlID = System.Convert.ToInt32(((ButtonX)sender).Tag);
             try
             {
@@ -122,7 +121,7 @@ namespace IT8615
 
                 }
                 // The trigger source is stored only after the instrument has accepted the command.
-                FScopeBaseParamter.sTrigSource = "voltage";
+                FScopeBaseParamter.sTrigSource = "volt";
             }
             finally
             {
@@ -151,7 +150,7 @@ namespace IT8615
                     SetScopTrigLevel(ScopeValueFromActualValue);
 
                 }
-                FScopeBaseParamter.sTrigSource = "current";
+                FScopeBaseParamter.sTrigSource = "curr";
             }
             finally
             {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.IO;
-using MyComponent;
 
 namespace IT8615
 {
@@ -53,19 +52,19 @@ namespace IT8615
             // The mode code passed to the thread follows the highlighted mode button: CC is 0, CV
             // is 1, CR is 2, CW is 3. If no mode button is orange the default value of
             // iOperationMode is kept.
-            if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+            if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 sThreadData.iOperationMode = 0;
             }
-            else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+            else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 sThreadData.iOperationMode = 1;
             }
-            else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+            else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 sThreadData.iOperationMode = 2;
             }
-            else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+            else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
                 sThreadData.iOperationMode = 3;
             }
@@ -111,19 +110,19 @@ namespace IT8615
                 
                 // The new setpoint defaults to the maximum of the active mode, so it starts inside
                 // the instrument's range.
-                if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange) 
+                if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground) 
                 {
                     grdProgram.Rows[iRowIndex].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
                 }
-                else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange) 
+                else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground) 
                 {
                     grdProgram.Rows[iRowIndex].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                 }
-                else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange) 
+                else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground) 
                 {
                     grdProgram.Rows[iRowIndex].Cells[1].Value = FcMaxMinValue.fMaxRes;
                 }
-                else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange) 
+                else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground) 
                 {
                     grdProgram.Rows[iRowIndex].Cells[1].Value = FcMaxMinValue.fMaxPower;
                 }
@@ -267,7 +266,7 @@ namespace IT8615
                     {
                         // Only the CC branch stores the clamped limit as a string; the other modes
                         // store the double itself.
-                        if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+                        if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
                         {
                             if (Convert.ToDouble(grdProgram.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxCurrent)
                             {
@@ -278,7 +277,7 @@ namespace IT8615
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMinCurrent.ToString();
                             }
                         }
-                        else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+                        else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
                         {
                             if (Convert.ToDouble(grdProgram.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxVoltage)
                             {
@@ -289,7 +288,7 @@ namespace IT8615
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                             }
                         }
-                        else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+                        else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
                         {
                             if (Convert.ToDouble(grdProgram.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxRes)
                             {
@@ -300,7 +299,7 @@ namespace IT8615
                                 grdProgram.Rows[i].Cells[1].Value = FcMaxMinValue.fMinRes;
                             }
                         }
-                        else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.Orange)
+                        else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
                         {
                             if (Convert.ToDouble(grdProgram.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxPower)
                             {

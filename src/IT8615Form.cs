@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Text;
 using IT9000InterfaceDll;
 using DevComponents.DotNetBar;
-using ZedGraph;
 using System.Threading;
 using System.IO.Ports;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -86,6 +85,11 @@ namespace IT8615
         private const long ST_FE = 0x200000000000;
         private const long ST_UV = 0x80000000000;
         private const long ST_LDF = 0x400000000000;
+
+        /// <summary>
+        /// Operating mode codes of a program run, as RunPCProgram stores them: CC 0, CV 1, CR 2, CW 3.
+        /// </summary>
+        public enum enumOperationMode { Current = 0, Voltage = 1, Resistance = 2, Power = 3 }
 
 
         private System.ComponentModel.IContainer components;
@@ -302,4 +306,9 @@ namespace IT8615
             base.Dispose(disposing);
         }
     }
+
+    /// <summary>
+    /// How many times a program list runs: once, repeated, or a given number of times.
+    /// </summary>
+    public enum enumProgramMode { Once, Repeat, Times }
 }

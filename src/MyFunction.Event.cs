@@ -961,7 +961,7 @@ namespace IT8615
         /// <summary>
         /// 对应Program页面Run键按下的关闭输入操作（止位）
         /// </summary>
-        private void CloseInput()
+        internal void CloseInput()
         {
             try
             {
@@ -986,7 +986,7 @@ namespace IT8615
         /// <summary>
         /// 对应Program页面Run键按下的打开输入操作
         /// </summary>
-        private void OpenInput()
+        internal void OpenInput()
         {
             try
             {
