@@ -441,10 +441,21 @@ namespace DevComponents.DotNetBar.Controls
 {
     using System.Windows.Forms;
 
-    /// <summary>A captioned container.</summary>
+    /// <summary>A captioned container whose content area starts below the caption.</summary>
     public class GroupPanel : GroupBox
     {
+        private bool placed;
+
         public GroupPanel() => SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+
+        /// <summary>The designer places the controls in the content area: once, move them below the caption.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (placed) return;
+            placed = true;
+            foreach (Control c in Controls) c.Top += Font.Height + 2;
+        }
 
         public System.Drawing.Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
