@@ -1,6 +1,6 @@
 /*
  * Stand-in for IteVirtualLayer, the maker's native communication library (IteVirtualLayer.dll), and
- * for the AC/DC electronic load behind it (see /work/shared/DEVICE.md). A device stand-in: plain,
+ * for the AC/DC electronic load behind it (see DEVICE.md in the project's shared notes). A device stand-in: plain,
  * small, every reply computed from its state, no canned replies. One simulated load answers at the
  * address in ITE_SIM_ADDRESS (default 1); every call at another address returns 0. It is fed by a
  * simulated source: DC 100 V or AC 220 V rms 50 Hz (3 % third harmonic), both behind 0.1 ohm.
@@ -147,6 +147,7 @@ static void measure(struct meas *m)
     }
     m->i = i;
     m->u = vs - RSRC * i;
+    if (is("INP", "1") && !is("INP:SHOR", "1") && is("FUNC", "VOLT")) m->u = fmin(vs, num("VOLT")); /* CV holds it */
     m->s = m->u * i;
     m->p = m->s * pf;
     m->q = sqrt(fmax(0, m->s * m->s - m->p * m->p));
@@ -250,7 +251,7 @@ static void query(const char *head, const char *arg, char *out, size_t cap)
         snprintf(out, cap, "ITECH Ltd.,IT8615,SIM0001,1.00");
     } else if (!strcmp(head, "FETC")) {
         double f[20] = {m.ac ? 0 : m.i, m.i, imax, m.ipk, m.ipkn, m.ac ? 0 : m.u, m.u, umax, m.p, m.s, m.q,
-                        pmax, m.i > 0 ? m.u / m.i : 0, m.ac ? FREQ : 0, m.cf, m.pf, m.thd,
+                        pmax, m.i > 0 ? m.u / m.i : 0, m.ac ? FREQ : 0, m.cf, m.pf, 100 * m.thd, /* Uthd in per cent */
                         on ? now() - t_on : 0, 0, 0};
         list(out, cap, f, 20);
     } else if (!strncmp(head, "FETC:VOLT:HARM", 14) && !strcmp(arg, "TOT")) {
