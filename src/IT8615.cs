@@ -203,6 +203,7 @@ namespace IT8615
         /// <param name="Value">将数据保存在这个变量中</param>
         public void GetData(string DataName, ref object Value)
         {
+            if (FMeterData == null) return;
             try
             {
                 // Takes the auto-reset handle so the form cannot change the record while one field

@@ -583,10 +583,12 @@ namespace IT8615
                     return;
                 }
 
-                FlanguageList = (Dictionary<string, string>)ReadUILanguage(xmlPath, sLanguage);
+                // A language the file lacks keeps the table in use.
+                Dictionary<string, string> lLanguageList = ReadUILanguage(xmlPath, sLanguage);
+                if (lLanguageList == null) return;
+                FlanguageList = lLanguageList;
                 // Any key missing from the chosen language throws KeyNotFoundException. The catch
                 // shows that message, and every control after the failing key keeps its old text.
-                if (FlanguageList == null) return;
 
                 //选单
                 btnOnLine.Text = FlanguageList["OnLine"];

@@ -257,9 +257,7 @@ namespace DevComponents.DotNetBar
             foreach (Control c in Controls)
             {
                 SuperTabControlPanel panel = c as SuperTabControlPanel;
-                bool show = selected != null && (selected.AttachedControl == c || (panel != null && panel.TabItem == selected));
-                c.Visible = show;
-                if (show) c.BringToFront();
+                c.Visible = selected != null && (selected.AttachedControl == c || (panel != null && panel.TabItem == selected));
             }
             Invalidate();
         }

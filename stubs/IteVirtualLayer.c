@@ -15,6 +15,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <unistd.h>
 
 #define IMAX 15.0           /* A, the load's maximum current */
 #define RSRC 0.1            /* ohm, the source's resistance */
@@ -317,6 +318,7 @@ static int leave(void)
     update();
     uselocale(oldloc);
     pthread_mutex_unlock(&lock);
+    usleep(1000); /* a call over the link takes about a millisecond */
     return 1;
 }
 
