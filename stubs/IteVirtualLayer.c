@@ -1,7 +1,7 @@
 /*
  * Stand-in for IteVirtualLayer, the maker's native communication library (IteVirtualLayer.dll), and
- * for the AC/DC electronic load behind it (see DEVICE.md in the project's shared notes). A device stand-in: plain,
- * small, every reply computed from its state, no canned replies. One simulated load answers at the
+ * for the AC/DC electronic load behind it (see the project's shared DEVICE.md). A device stand-in:
+ * plain, small, every reply computed from its state, no canned replies. One simulated load answers at the
  * address in ITE_SIM_ADDRESS (default 1); every call at another address returns 0. It is fed by a
  * simulated source: DC 100 V or AC 220 V rms 50 Hz (3 % third harmonic), both behind 0.1 ohm.
  */
