@@ -191,6 +191,12 @@ namespace IT8615Tests
                 Assert.True(IsBitmap(bmp), "no bitmap written");
                 File.Delete(xls);
                 File.Delete(bmp);
+
+                // Leaving the page stops its reader.
+                Thread reader = h.Get<Thread>("FReadHarmonicsDataThread");
+                h.Click("btnScope_Click");
+                Assert.True(Harness.PumpUntil(() => !reader.IsAlive));
+                Assert.Null(h.Get<Thread>("FReadHarmonicsDataThread"));
             }
         }
 
@@ -335,22 +341,6 @@ namespace IT8615Tests
                 KnobStepUp(h);
                 Assert.Equal(0.0031, Harness.QueryNumber("WAVE:TRIG:DEL:TIME?"), 9);
                 Assert.Equal("3.100ms", h.Get<Label>("lblTrigDelay").Text);
-            }
-        }
-
-        [Fact]
-        public void LeavingTheHarmonicPageStopsItsReader()
-        {
-            WriteAll("SYST:MODE AC", "SYST:HARM:FORM THDF");
-            using (Harness h = new Harness())
-            {
-                h.Click("btnHarmonic_Click");
-                DataGridView grid = h.Get<DataGridView>("GriHarmonics");
-                Assert.True(Harness.PumpUntil(() => grid.Rows[3].Cells[2].Value as string != "" && grid.Rows[3].Cells[2].Value as string != "0.000"));
-                Thread reader = h.Get<Thread>("FReadHarmonicsDataThread");
-                h.Click("btnScope_Click");
-                Assert.True(Harness.PumpUntil(() => !reader.IsAlive));
-                Assert.Null(h.Get<Thread>("FReadHarmonicsDataThread"));
             }
         }
 
