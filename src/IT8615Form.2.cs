@@ -335,16 +335,22 @@ namespace IT8615
                     {
                         btnSetCFValue.Enabled = true;
                         btnSetPFValue.Enabled = true;
+                        edtSetCFValue.Enabled = true;
+                        edtSetPFValue.Enabled = true;
                     }
                     else if (FcDeviceSettingProperty.SystemSetupProperty.sCFPFSetting.Equals("CF"))
                     {
                         btnSetCFValue.Enabled = true;
                         btnSetPFValue.Enabled = false;
+                        edtSetCFValue.Enabled = true;
+                        edtSetPFValue.Enabled = false;
                     }
                     else if (FcDeviceSettingProperty.SystemSetupProperty.sCFPFSetting.Equals("PF"))
                     {
                         btnSetCFValue.Enabled = false;
                         btnSetPFValue.Enabled = true;
+                        edtSetCFValue.Enabled = false;
+                        edtSetPFValue.Enabled = true;
                     }
                 }
                 else //直流模式CF PF不可见

@@ -491,9 +491,9 @@ namespace IT8615
 		}
 		
 		/// <summary>
-		/// Puts the instrument into remote mode and then queries *IDN?. Either call returning 0
-		/// gives false. The current range list is rebuilt on every call, so repeated calls do not
-		/// duplicate items.
+		/// Puts the instrument into remote mode and then queries *IDN?. Either call returning 0,
+		/// or an identity reply that can't be read, gives false. The current range list is rebuilt
+		/// on every call, so repeated calls do not duplicate items.
 		/// </summary>
 		private Boolean IsCommunicationSuccess()
 		{
@@ -535,8 +535,10 @@ namespace IT8615
 			}
 			catch(Exception ex)
 			{
-				// Exceptions are shown to the user here and are not passed on to the caller.
+				// Exceptions are shown to the user here and are not passed on to the caller,
+				// which is told the check failed.
 				MessageBox.Show(ex.Message);
+				return false;
 			}
 			return true;
 		}

@@ -849,9 +849,9 @@ namespace IT8615
             Int32 liRetval = 0;
             while (true)
             {
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    GlobalVariable.LockSession.WaitOne();
                     Byte[] lbRetData = new Byte[255];
                     String lsCmdString;
                 

@@ -62,14 +62,16 @@ namespace IT8615
                     }
                 }
 
-                // Bar heights are distortion times 100. For example, 0.012 becomes 1.2. This loop
-                // has no empty check, so a blank entry makes Convert throw. The catch below then
-                // leaves the chart as it was, while the grid above is already updated.
+                // Bar heights are distortion times 100. For example, 0.012 becomes 1.2. A blank
+                // entry stays a zero bar, as the grid above shows it.
                 double[] DISTIOrder = new double[i];
                 for (int j = 0; j < i; j++)
                 {
-                    hmdata.DIST[j] = hmdata.DIST[j].Replace(".", FsDecimalPoint);
-                    DISTIOrder[j] = Convert.ToDouble(hmdata.DIST[j]) * 100;
+                    if (!string.IsNullOrEmpty(hmdata.DIST[j]))
+                    {
+                        hmdata.DIST[j] = hmdata.DIST[j].Replace(".", FsDecimalPoint);
+                        DISTIOrder[j] = Convert.ToDouble(hmdata.DIST[j]) * 100;
+                    }
                 }
                 // The two arrays must be the same length, 51 here, for the X and Y values to bind
                 // pairwise.
@@ -98,11 +100,11 @@ namespace IT8615
                 int i = 0;
                 Array.Clear(bytValue, 0, bytValue.Length);
                 string sTempResult = "";
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
                     // LockSession serialises access to the device session across threads. Set runs
                     // in finally, so an exception or abort during a read still releases it.
-                    GlobalVariable.LockSession.WaitOne();
                     i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM? ALL", bytValue);
                 }
                 finally
@@ -118,9 +120,9 @@ namespace IT8615
                 }
 
                 Array.Clear(bytValue, 0, bytValue.Length);
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    GlobalVariable.LockSession.WaitOne();
                     i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM:DIST? ALL", bytValue);
                 }
                 finally
@@ -135,9 +137,9 @@ namespace IT8615
                 }
 
                 Array.Clear(bytValue, 0, bytValue.Length);
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    GlobalVariable.LockSession.WaitOne();
                     i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:PHAS:HARM? ALL", bytValue);
                 }
                 finally
@@ -151,11 +153,12 @@ namespace IT8615
                 }
 
                 Array.Clear(bytValue, 0, bytValue.Length);
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    GlobalVariable.LockSession.WaitOne();
                     // The lock is held only around the read. Parsing happens inside the same try,
-                    // so a parse failure still releases the lock through finally.
+                    // so a reply that is no number keeps the previous value and the lock is still
+                    // released through finally.
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM:AMPL? TOT", bytValue) == 1)
                     {
                         sTempResult = Encoding.Default.GetString(bytValue, 0, 4096).Trim(new char[] { '\0' });
@@ -163,21 +166,27 @@ namespace IT8615
                         hmdata.fUrms = Convert.ToDouble(sTempResult);
                     }
                 }
+                catch
+                {
+                }
                 finally
                 {
                     GlobalVariable.LockSession.Set();
                 }
 
                 Array.Clear(bytValue, 0, bytValue.Length);
+                GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    GlobalVariable.LockSession.WaitOne();
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM:DIST? TOT", bytValue) == 1)
                     {
                         sTempResult = Encoding.Default.GetString(bytValue, 0, 4096).Trim(new char[] { '\0' });
                         sTempResult = sTempResult.Replace(".", FsDecimalPoint);
                         hmdata.fUTHD = Convert.ToDouble(sTempResult);
                     }
+                }
+                catch
+                {
                 }
                 finally
                 {
@@ -621,11 +630,11 @@ namespace IT8615
                 {
                     byte[] bytValue = new byte[8192];
                     string sTemp, sTemp1;
+                    GlobalVariable.LockSession.WaitOne();
                     try
                     {
                         // Both reads happen under one lock hold, so no other query can run between
                         // the voltage and current captures.
-                        GlobalVariable.LockSession.WaitOne();
                         Array.Clear(bytValue, 0, bytValue.Length);
                         if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "WAVE:VOLT:DATA?", bytValue) == 1)
                         {

@@ -20,6 +20,7 @@ namespace IT8615
         private bool GetMachineInitStatus()
         {
             String sTemp = "";
+            bool bReadBack = true;
             try
             {
                 // FbFirstRun stays true for the whole read-back so that the OnChange handlers
@@ -558,13 +559,13 @@ namespace IT8615
             }
             catch
             {
-
+                bReadBack = false;
             }
             SetControlParamterRange();
             FbFirstRun = false;
-            // This always returns true, even when a query failed and the exception was swallowed,
-            // so the connect path always goes on.
-            return true;
+            // A read-back that threw gives false, so the connect path stops and the form stays
+            // offline instead of showing the state it could not read.
+            return bReadBack;
 
         }
 

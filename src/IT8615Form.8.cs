@@ -207,6 +207,7 @@ namespace IT8615
                     if (values.Length != 4)
                     {
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
+                        sr.Close();
                         return false;
                     }
 
@@ -244,6 +245,7 @@ namespace IT8615
                 // left behind.
                 dv.Rows.Clear();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + lineNo + "]" + FlanguageList["Column"] + "[" + iColumnNo + "]" + "\r\n" + e.Message);
+                sr.Close();
                 return false;
             }
             return true;

@@ -1125,8 +1125,8 @@ namespace IT8615
         /// <summary>
         /// Worker body for a program run: for each loop pass, sends every row's set value (command
         /// chosen by iOperationMode), then PFAC, then INP 1 or INP 0, and sleeps fDelay seconds
-        /// before the next row. After all passes it marshals StopProgram onto the UI thread; any
-        /// exception ends the thread without a message.
+        /// before the next row. After all passes, or on any exception but an abort, it marshals
+        /// StopProgram onto the UI thread, without a message.
         /// </summary>
         private void ProgramThread(object obj)
         {
@@ -1138,13 +1138,13 @@ namespace IT8615
                     int iCurrentRow = 1;
                     foreach (CProgramListData RowData in ProgramData.ProgramData.lProgramDataList)
                     {
+                        GlobalVariable.LockSession.WaitOne();
                         try
                         {
                             
                             // The session lock is held only while the row's commands are written
                             // and released before the UI update and the sleep, so UI handlers can
                             // reach the instrument between rows.
-                            GlobalVariable.LockSession.WaitOne();
                             // The value is formatted with the current culture, so a culture
                             // decimal separator such as "," is swapped for "." before the number
                             // goes into the command text.
@@ -1215,7 +1215,7 @@ namespace IT8615
 
                         iCurrentRow = iCurrentRow + 1;
                         // fDelay is in seconds; 0.25 gives a 250 ms sleep. The cast truncates, so
-                        // 0.0015 s sleeps 1 ms, and a negative delay makes Sleep throw, which ends
+                        // 0.0015 s sleeps 1 ms, and a negative delay makes Sleep throw, which stops
                         // the run through the outer catch.
                         System.Threading.Thread.Sleep((int)(RowData.fDelay * 1000));
 
@@ -1238,8 +1238,22 @@ namespace IT8615
                 }
 
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+            }
             catch
             {
+                // Any other failure stops the program as its end does: UI restored, input off.
+                try
+                {
+                    if (this.InvokeRequired)
+                    {
+                        this.Invoke(new UpdateCommnuicationError(StopProgram));
+                    }
+                }
+                catch
+                {
+                }
             }
         }
         /// <summary>

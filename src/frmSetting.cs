@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace IT8615
@@ -351,9 +352,9 @@ namespace IT8615
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                // The float is formatted with the current culture's decimal separator before it is
-                // sent. The same applies to the other level and delay commands.
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PROT " + edtOCPLevel.Value.ToString());
+                // The number is sent with a "." whatever the culture, as the instrument reads it.
+                // The same applies to the other level and delay commands.
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PROT " + edtOCPLevel.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOCPLevel = edtOCPLevel.Value;
             }
             finally
@@ -369,7 +370,7 @@ namespace IT8615
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PROT:DEL " + edtOCPDelay.Value.ToString());
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PROT:DEL " + edtOCPDelay.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOCPDelay = edtOCPDelay.Value;
             }
             finally
@@ -385,7 +386,7 @@ namespace IT8615
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PEAK:PROT " + edtOCPPLevel.Value.ToString());
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CURR:PEAK:PROT " + edtOCPPLevel.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOCPPLevel = edtOCPPLevel.Value;
             }
             finally
@@ -417,7 +418,7 @@ namespace IT8615
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "POW:PROT " + edtOPPLevel.Value.ToString());
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "POW:PROT " + edtOPPLevel.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOPPLevel = edtOPPLevel.Value;
             }
             finally
@@ -433,7 +434,7 @@ namespace IT8615
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "POW:PROT:DEL " + edtOPPDelay.Value.ToString());
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "POW:PROT:DEL " + edtOPPDelay.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOPPDelay = edtOPPDelay.Value;
             }
             finally
@@ -479,7 +480,7 @@ namespace IT8615
                 GlobalVariable.LockSession.WaitOne();
                 // The power maximum is written to the cache as fOPPMaxValue, which is the same
                 // field SetInitForm reads for the edtPMax box.
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "pow:max " + edtPMax.Value.ToString());
+                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "pow:max " + edtPMax.Value.ToString(CultureInfo.InvariantCulture));
                 FDeviceSettingProperty.ProtectSetProperty.fOPPMaxValue = edtPMax.Value;
             }
             finally

@@ -275,6 +275,12 @@ namespace IT8615Tests
                     Assert.Equal("CF PF 1 1 1 SAV0 4 1 1 10 2 40 1000 3 1500", QueryAll("SYST:CFPF:MODE?", "SYST:CFPF:PRIO?", "INP:TIM?", "MEAS:CURR:AMPL:HOLD?",
                         "PORT:OUTP?", "SYST:POS?", "AVER:COUN?", "CURR:PROT:STAT?", "POW:PROT:STAT?", "CURR:PROT?", "CURR:PROT:DEL?", "CURR:PEAK:PROT?",
                         "POW:PROT?", "POW:PROT:DEL?", "pow:max?"));
+                    // Under a comma-decimal culture the levels still reach the instrument with a point.
+                    CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    try { for (int i = 0; i < boxes.Length; i++) Harness.Get<AxiAnalogOutputX>(dialog, boxes[i]).Value = values[i] + 0.5; }
+                    finally { Thread.CurrentThread.CurrentCulture = culture; }
+                    Assert.Equal("10.5 2.5 40.5 1000.5 3.5 1500.5", QueryAll("CURR:PROT?", "CURR:PROT:DEL?", "CURR:PEAK:PROT?", "POW:PROT?", "POW:PROT:DEL?", "pow:max?"));
                     // CF mode reaches the main form: in AC/CC only the CF entry stays usable.
                     Assert.True(h.Get<Button>("btnSetCFValue").Enabled);
                     Assert.False(h.Get<Button>("btnSetPFValue").Enabled);
