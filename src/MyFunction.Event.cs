@@ -1221,34 +1221,22 @@ namespace IT8615
 
                     }
                 }
-                {
-                    try
-                    {
-                        if (this.InvokeRequired)
-                        {
-                            // StopProgram ends by aborting FProgramThread, which is this thread,
-                            // so nothing after this Invoke can be relied on to run.
-                            UpdateCommnuicationError UC = new UpdateCommnuicationError(StopProgram);
-                            this.Invoke(UC);
-                        }
-                    }
-                    catch
-                    {
-                    }
-                }
 
-            }
-            catch (System.Threading.ThreadAbortException)
-            {
             }
             catch
             {
-                // Any other failure stops the program as its end does: UI restored, input off.
+            }
+            // Reached after the last pass or any failure; an abort (Stop, Offline, close) is
+            // rethrown at the end of the catch above and never gets here.
+            {
                 try
                 {
                     if (this.InvokeRequired)
                     {
-                        this.Invoke(new UpdateCommnuicationError(StopProgram));
+                        // StopProgram ends by aborting FProgramThread, which is this thread,
+                        // so nothing after this Invoke can be relied on to run.
+                        UpdateCommnuicationError UC = new UpdateCommnuicationError(StopProgram);
+                        this.Invoke(UC);
                     }
                 }
                 catch
