@@ -13,7 +13,7 @@ using Xunit;
 
 namespace IT8615Tests
 {
-    /// <summary>Jobs 2 and 4 to 9: language, actions, dispose, online/offline, the set-up controls and the meter page.</summary>
+    /// <summary>Language, actions, dispose, online/offline, the set-up controls and the meter page.</summary>
     public class ControlTests
     {
         /// <summary>Puts the shared load into a known state (DC, CC 1 A, no protection armed), then goes online.</summary>
@@ -37,7 +37,6 @@ namespace IT8615Tests
             return status;
         }
 
-        // Job 2
         [Fact]
         public void HostSwitchesTheUILanguage()
         {
@@ -55,7 +54,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 4
         [Fact]
         public void HostActionsSwitchTheInput()
         {
@@ -73,7 +71,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 5
         [Fact]
         public void DisposePlugStopsTheReaderAndReturnsToLocal()
         {
@@ -89,7 +86,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 6
         [Fact]
         public void OnlineReadsTheInstrumentBackAndOfflineReleasesIt()
         {
@@ -116,7 +112,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 7
         [Fact]
         public void ModeSetValueCfPfToutAndCurrentLimitReachTheLoad()
         {
@@ -145,7 +140,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 8
         [Fact]
         public void InputShortAcDcPhaseAndBalanceSwitchesReachTheLoad()
         {
@@ -183,7 +177,6 @@ namespace IT8615Tests
             }
         }
 
-        // Job 9
         [Fact]
         public void MeterCellsShowReadingsAndProtectionTripsAndClears()
         {

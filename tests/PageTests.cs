@@ -16,7 +16,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace IT8615Tests
 {
-    /// <summary>Jobs 10 to 13: the scope, harmonic and program-list pages and the setup dialog.</summary>
+    /// <summary>The scope, harmonic and program-list pages and the setup dialog.</summary>
     public class PageTests
     {
         static object Field(object owner, string name)
