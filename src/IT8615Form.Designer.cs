@@ -1108,7 +1108,7 @@ namespace IT8615
             this.btnCV.Tag = "2";
             this.btnCV.Text = "CV";
             this.btnCV.TextColor = System.Drawing.Color.Black;
-            this.btnCV.Click += new System.EventHandler(this.btnCR_Click);
+            this.btnCV.Click += new System.EventHandler(this.btnOperationMode_Click);
             // 
             // btnCW
             // 
@@ -1126,7 +1126,7 @@ namespace IT8615
             this.btnCW.Tag = "4";
             this.btnCW.Text = "CP";
             this.btnCW.TextColor = System.Drawing.Color.Black;
-            this.btnCW.Click += new System.EventHandler(this.btnCR_Click);
+            this.btnCW.Click += new System.EventHandler(this.btnOperationMode_Click);
             // 
             // btnCR
             // 
@@ -1144,7 +1144,7 @@ namespace IT8615
             this.btnCR.Tag = "3";
             this.btnCR.Text = "CR";
             this.btnCR.TextColor = System.Drawing.Color.Black;
-            this.btnCR.Click += new System.EventHandler(this.btnCR_Click);
+            this.btnCR.Click += new System.EventHandler(this.btnOperationMode_Click);
             // 
             // btnCC
             // 
@@ -1162,7 +1162,7 @@ namespace IT8615
             this.btnCC.Tag = "1";
             this.btnCC.Text = "CC";
             this.btnCC.TextColor = System.Drawing.Color.Black;
-            this.btnCC.Click += new System.EventHandler(this.btnCR_Click);
+            this.btnCC.Click += new System.EventHandler(this.btnOperationMode_Click);
             // 
             // superTabItemMeter
             // 

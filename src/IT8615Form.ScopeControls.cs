@@ -15,7 +15,7 @@ namespace IT8615
         /// mode: 1=current, 2=voltage, 3=resistance, 4=power. The button is highlighted before the
         /// command is sent, so it stays highlighted even if the send fails.
         /// </summary>
-        private void btnCR_Click(object sender, EventArgs e)
+        private void btnOperationMode_Click(object sender, EventArgs e)
         {
             ClearOperationModeStatue();
             ((ButtonX)sender).ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;

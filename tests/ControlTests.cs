@@ -28,7 +28,7 @@ namespace IT8615Tests
 
         static bool Lit(Harness h, string button) => h.Get<ButtonX>(button).ColorTable == eButtonColor.OrangeWithBackground;
 
-        static void Mode(Harness h, string button) => h.Click("btnCR_Click", h.Get<ButtonX>(button));
+        static void Mode(Harness h, string button) => h.Click("btnOperationMode_Click", h.Get<ButtonX>(button));
 
         static long Status(long mask)
         {

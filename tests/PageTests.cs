@@ -91,7 +91,7 @@ namespace IT8615Tests
             WriteAll("SYST:MODE DC", "FUNC CURR");
             Harness h = new Harness();
             h.Click("btnList_Click");
-            h.Click("btnCR_Click", h.Get<ButtonX>("btnCR"));
+            h.Click("btnOperationMode_Click", h.Get<ButtonX>("btnCR"));
             return h;
         }
 
@@ -319,7 +319,7 @@ namespace IT8615Tests
                 // limits (0..15) when the mode changes.
                 Import("5000,1,0,ON", "0.5,1,0,OFF");
                 Assert.Equal(new[] { 1000.0, 1 }, Levels(grid));
-                h.Click("btnCR_Click", h.Get<ButtonX>("btnCC"));
+                h.Click("btnOperationMode_Click", h.Get<ButtonX>("btnCC"));
                 Assert.Equal(new[] { 15.0, 1 }, Levels(grid));
             }
         }
