@@ -29,10 +29,10 @@ namespace IT8615
                 // when a read throws.
                 FbFirstRun = true;
 
-                byte[] bandValue = new byte[255];
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, ("SYST:MODE?"), bandValue) == 1)
+                byte[] bytValue = new byte[255];
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, ("SYST:MODE?"), bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     // Any reply other than "AC", including an empty one, is treated as DC, which
                     // shows the CV and short-circuit controls.
@@ -56,10 +56,10 @@ namespace IT8615
 
                 // The buffer is reused, so it is cleared before each query. Otherwise a shorter
                 // reply would keep bytes left over from the longer one before it.
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     if (sTemp == "1")
                     {
@@ -71,10 +71,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:SHOR?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:SHOR?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     if (sTemp == "1")
                     {
@@ -86,12 +86,12 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
+                System.Array.Clear(bytValue, 0, bytValue.Length);
                 // The phase and balance controls are shown only when this query returns "1". The
                 // phase selection and balance state are read only in that case.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:THR:PHAS?", bandValue) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:THR:PHAS?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     lblSetupPhase.Visible = sTemp == "1";
                     cbxPhase.Visible = sTemp == "1";
@@ -108,10 +108,10 @@ namespace IT8615
                     if (sTemp == "1")
                     {
                         //看看是什么相
-                        System.Array.Clear(bandValue, 0, bandValue.Length);
-                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:SET:SEL?", bandValue) == 1)
+                        System.Array.Clear(bytValue, 0, bytValue.Length);
+                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:SET:SEL?", bytValue) == 1)
                         {
-                            stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                            stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                             sTemp = stmpValue.Trim(new char[] { '\0' }).Trim().ToUpper();
 
                             if (sTemp == "A")
@@ -136,12 +136,12 @@ namespace IT8615
                             }
                         }
 
-                        System.Array.Clear(bandValue, 0, bandValue.Length);
+                        System.Array.Clear(bytValue, 0, bytValue.Length);
                         // cbxViewPhase has entries only for A, B and C. Any other reply leaves its
                         // selection unchanged.
-                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:VIEW:SEL?", bandValue) == 1)
+                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:VIEW:SEL?", bytValue) == 1)
                         {
-                            stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                            stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                             sTemp = stmpValue.Trim(new char[] { '\0' }).Trim().ToUpper();
 
                             if (sTemp == "A")
@@ -159,10 +159,10 @@ namespace IT8615
                         }
 
                         //看看是不是多相平衡
-                        System.Array.Clear(bandValue, 0, bandValue.Length);
-                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:BAL?", bandValue) == 1)
+                        System.Array.Clear(bytValue, 0, bytValue.Length);
+                        if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PAR:BAL?", bytValue) == 1)
                         {
-                            stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                            stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                             sTemp = stmpValue.Trim(new char[] { '\0' }).Trim().ToUpper();
                             switchBalance.Active = (sTemp == "1");
                             // When balance is on, the setup phase is fixed to the combined entry
@@ -182,10 +182,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SYST:HARM:FORM?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SYST:HARM:FORM?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     // Only "THDF" selects the %f formula. Any other reply selects %r. Column 2 of
                     // the harmonics grid is relabelled to match.
@@ -207,10 +207,10 @@ namespace IT8615
                 // highlighted. An unknown reply leaves none highlighted.
                 ClearOperationModeStatue();
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FUNC?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FUNC?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     if (sTemp == "CURR")
                     {
@@ -234,13 +234,13 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
+                System.Array.Clear(bytValue, 0, bytValue.Length);
                 // The MAX, MIN and current set values for voltage, current, power and resistance
                 // go into FcMaxMinValue. SetControlParamterRange later builds the input ranges
                 // from them. An empty reply keeps the earlier value.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT? MAX", bandValue) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     if (sTemp != "")
                     {
@@ -249,10 +249,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Trim();
 
@@ -263,10 +263,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "VOLT?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -275,10 +275,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Trim();
                     if (sTemp != "")
@@ -288,10 +288,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Trim();
                     if (sTemp != "")
@@ -301,10 +301,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -313,10 +313,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Trim();
                     if (sTemp != "")
@@ -326,10 +326,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -338,10 +338,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -350,10 +350,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -362,10 +362,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -374,10 +374,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "RES?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -388,10 +388,10 @@ namespace IT8615
 
                 // For the editor controls, ValueMax and ValueMin are set before Value, so the
                 // value read back is checked against the instrument's own range.
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -400,10 +400,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -412,10 +412,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CFAC?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -424,10 +424,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -436,10 +436,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -448,10 +448,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "PFAC?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -460,10 +460,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -472,10 +472,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -484,10 +484,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "INP:TIM:DEL?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -496,10 +496,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM? MAX", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM? MAX", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -508,10 +508,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM? MIN", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM? MIN", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -520,10 +520,10 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM?", bandValue) == 1)
+                System.Array.Clear(bytValue, 0, bytValue.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CURR:LIM?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' });
                     sTemp = sTemp.Replace(".", FsDecimalPoint);
                     if (sTemp != "")
@@ -532,12 +532,12 @@ namespace IT8615
                     }
                 }
 
-                System.Array.Clear(bandValue, 0, bandValue.Length);
+                System.Array.Clear(bytValue, 0, bytValue.Length);
                 // This picks the starting view from the active measurement type: 2 is harmonics, 1
                 // is scope, and any other reply is the meter.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:TYPE?", bandValue) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:TYPE?", bytValue) == 1)
                 {
-                    string stmpValue = System.Text.Encoding.Default.GetString(bandValue, 0, 255);
+                    string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();
                     if (sTemp == "HARM")
                     {

@@ -97,7 +97,7 @@ namespace IT8615
                 // Clearing the buffer before each query stops the tail of a longer earlier reply
                 // from joining a shorter new one.
                 byte[] bytValue = new byte[4096];
-                int i = 0;
+                int iRetval = 0;
                 Array.Clear(bytValue, 0, bytValue.Length);
                 string sTempResult = "";
                 GlobalVariable.LockSession.WaitOne();
@@ -105,7 +105,7 @@ namespace IT8615
                 {
                     // LockSession serialises access to the device session across threads. Set runs
                     // in finally, so an exception or abort during a read still releases it.
-                    i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM? ALL", bytValue);
+                    iRetval = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM? ALL", bytValue);
                 }
                 finally
                 {
@@ -113,7 +113,7 @@ namespace IT8615
                 }
                 // The read returns 1 on success. On any other result, hmdata.VOLT keeps its last
                 // contents.
-                if (i == 1)
+                if (iRetval == 1)
                 {
                     sTempResult = Encoding.Default.GetString(bytValue, 0, 4096).Trim(new char[] { '\0' });
                     hmdata.VOLT = sTempResult.Split(new char[] { ',' });
@@ -123,14 +123,14 @@ namespace IT8615
                 GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM:DIST? ALL", bytValue);
+                    iRetval = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:VOLT:HARM:DIST? ALL", bytValue);
                 }
                 finally
                 {
                     GlobalVariable.LockSession.Set();
 
                 }
-                if (i == 1)
+                if (iRetval == 1)
                 {
                     sTempResult = Encoding.Default.GetString(bytValue, 0, 4096).Trim(new char[] { '\0' });
                     hmdata.DIST = sTempResult.Split(new char[] { ',' });
@@ -140,13 +140,13 @@ namespace IT8615
                 GlobalVariable.LockSession.WaitOne();
                 try
                 {
-                    i = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:PHAS:HARM? ALL", bytValue);
+                    iRetval = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "FETC:PHAS:HARM? ALL", bytValue);
                 }
                 finally
                 {
                     GlobalVariable.LockSession.Set();
                 }
-                if (i == 1)
+                if (iRetval == 1)
                 {
                     sTempResult = Encoding.Default.GetString(bytValue, 0, 4096).Trim(new char[] { '\0' });
                     hmdata.PHAS = sTempResult.Split(new char[] { ',' });
@@ -202,8 +202,8 @@ namespace IT8615
                     {
                         // An exception thrown by the update or by Invoke on a closing form is
                         // caught here, and the loop carries on.
-                        UpdateHarmonicsListValue up_hmlv = updateHarmonicsListValue;
-                        Invoke(up_hmlv, hmdata);
+                        UpdateHarmonicsListValue lcUpdate = updateHarmonicsListValue;
+                        Invoke(lcUpdate, hmdata);
                     }
                 }
                 catch
@@ -658,8 +658,8 @@ namespace IT8615
                     // is reused and changed on the next pass.
                     if (this.InvokeRequired)
                     {
-                        UpdateScopeValue up_harmony = updateScopeValue;
-                        Invoke(up_harmony, wavedata);
+                        UpdateScopeValue lcUpdate = updateScopeValue;
+                        Invoke(lcUpdate, wavedata);
                     }
                 }
                 catch (Exception)

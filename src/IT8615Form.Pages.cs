@@ -374,22 +374,22 @@ namespace IT8615
 		/// </summary>
 		private void SetScopeVoltageBaseValue(double fValue)
 		{	
-			TextObj titleQ6;
-			titleQ6 = this.zedScopeGraph.GraphPane.GraphObjList["BaseVolt"] as TextObj;
-			if(titleQ6!=null)
+			TextObj tObj;
+			tObj = this.zedScopeGraph.GraphPane.GraphObjList["BaseVolt"] as TextObj;
+			if(tObj!=null)
 			{
-				titleQ6.Location.X = -250;
-				titleQ6.Location.Y = fValue;
+				tObj.Location.X = -250;
+				tObj.Location.Y = fValue;
 			}
 		}
 		private void SetScopeCurrentBaseValue(double fValue)
 		{	
-			TextObj titleQ6;
-			titleQ6 = this.zedScopeGraph.GraphPane.GraphObjList["BaseCurr"] as TextObj;
-			if(titleQ6!=null)
+			TextObj tObj;
+			tObj = this.zedScopeGraph.GraphPane.GraphObjList["BaseCurr"] as TextObj;
+			if(tObj!=null)
 			{
-				titleQ6.Location.X = -250;
-				titleQ6.Location.Y = fValue;
+				tObj.Location.X = -250;
+				tObj.Location.Y = fValue;
 			}
 		}
 		
@@ -437,12 +437,12 @@ namespace IT8615
 		/// </summary>
 		private void SetScopTrigLevel(double fValue)
 		{	
-			TextObj titleQ6;
-			titleQ6 = this.zedScopeGraph.GraphPane.GraphObjList["TrigLevel"] as TextObj;
-			if(titleQ6!=null)
+			TextObj tObj;
+			tObj = this.zedScopeGraph.GraphPane.GraphObjList["TrigLevel"] as TextObj;
+			if(tObj!=null)
 			{
-				titleQ6.Location.X = -250;
-				titleQ6.Location.Y = fValue;
+				tObj.Location.X = -250;
+				tObj.Location.Y = fValue;
 			}
 			LineItem oCurveObj = this.zedScopeGraph.GraphPane.CurveList["TrigLevel"] as LineItem;
 			if(oCurveObj!=null)
@@ -467,13 +467,13 @@ namespace IT8615
 		/// </summary>
 		private void SetScopeTimeDelayValue(double fValue)
 		{
-			TextObj titleQ6;
-			titleQ6 = this.zedScopeGraph.GraphPane.GraphObjList["TimeDelay"] as TextObj;
-			if(titleQ6!=null)
+			TextObj tObj;
+			tObj = this.zedScopeGraph.GraphPane.GraphObjList["TimeDelay"] as TextObj;
+			if(tObj!=null)
 			{
-				titleQ6.IsVisible = true;
-				titleQ6.Location.X = fValue;
-				titleQ6.Location.Y = 128;
+				tObj.IsVisible = true;
+				tObj.Location.X = fValue;
+				tObj.Location.Y = 128;
 			}
 			LineItem oCurveObj = this.zedScopeGraph.GraphPane.CurveList["TimeDelay"] as LineItem;
 			if(oCurveObj!=null)
@@ -511,7 +511,7 @@ namespace IT8615
 				// are trimmed before the reply is split on commas.
 				string strIDN = System.Text.UTF8Encoding.Default.GetString(pucReadBuffer, 0, 255);
 				string strTrimed = strIDN.Trim('\0');
-				string[] strLlist = strTrimed.Split(',');
+				string[] strList = strTrimed.Split(',');
 				cbxARange.Items.Clear();
 						cbxARange.Items.Add("50mA");
 						cbxARange.Items.Add("100mA");
@@ -524,7 +524,7 @@ namespace IT8615
 						cbxARange.Items.Add("20A");
 				// The second comma-separated field of the *IDN? reply is checked for "862". Only a
 				// match adds the 50A and 100A ranges after the common 50mA to 20A set.
-				if(strLlist[1].IndexOf("862")>=0)
+				if(strList[1].IndexOf("862")>=0)
 				{
 				
 						cbxARange.Items.Add("50A");

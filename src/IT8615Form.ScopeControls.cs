@@ -298,17 +298,17 @@ namespace IT8615
                     axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fV_Range * 5);
                     axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fV_Range * 5);
                 }
-                Double ActualValue = 0;
+                Double ScopeValue = 0;
                 // The existing voltage base is re-projected onto the new scale. For example, a
                 // base of 3 V on 1 V/div (span 5) moves to a different graph position than on 10
                 // V/div (span 50).
-                ActualValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, (Double)(FScopeBaseParamter.fV_Range * 5));
-                SetScopeVoltageBaseValue(ActualValue);
+                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, (Double)(FScopeBaseParamter.fV_Range * 5));
+                SetScopeVoltageBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceU.Checked)
                 {
                     // The trigger marker is given the base's scaled value, not one computed from
                     // fV_Trig.
-                    SetScopTrigLevel(ActualValue);
+                    SetScopTrigLevel(ScopeValue);
                 }
                 zedScopeGraph.AxisChange();
                 zedScopeGraph.Refresh();
@@ -396,14 +396,14 @@ namespace IT8615
                     axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fA_Range * 5);
                     axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fA_Range * 5);
                 }
-                Double ActualValue = 0;
+                Double ScopeValue = 0;
                 // The current base is re-projected onto the new ±5-division current span. The
                 // trigger marker is then moved to the same value if it is current-triggered.
-                ActualValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, (Double)(FScopeBaseParamter.fA_Range * 5));
-                SetScopeCurrentBaseValue(ActualValue);
+                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, (Double)(FScopeBaseParamter.fA_Range * 5));
+                SetScopeCurrentBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceA.Checked)
                 {
-                    SetScopTrigLevel(ActualValue);
+                    SetScopTrigLevel(ScopeValue);
                 }
                 zedScopeGraph.AxisChange();
                 zedScopeGraph.Refresh();
@@ -489,8 +489,8 @@ namespace IT8615
                 {
                     axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fTime_Range * 5);
                     axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fTime_Range * 5);
-                    Double ActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, (Double)(FScopeBaseParamter.fTime_Range * 5));
-                    SetScopeTimeDelayValue(ActualValue);
+                    Double ScopeValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, (Double)(FScopeBaseParamter.fTime_Range * 5));
+                    SetScopeTimeDelayValue(ScopeValue);
                     zedScopeGraph.AxisChange();
                     zedScopeGraph.Refresh();
                 }

@@ -846,7 +846,7 @@ namespace IT8615
         private void ReadMeterDataThread(Object fm)
         {
             bool lbErrDevice = false;
-            Int32 liRetval = 0;
+            Int32 liFailCount = 0;
             while (true)
             {
                 GlobalVariable.LockSession.WaitOne();
@@ -860,7 +860,7 @@ namespace IT8615
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr,
                                                                "FETC?", lbRetData) == 1)
                     {
-                        liRetval = 0;
+                        liFailCount = 0;
                         String lsResult = System.Text.Encoding.Default.GetString(lbRetData, 0, 255);
                         lsCmdString = lsResult.Trim('\0');
                         String[] lsStrArray = lsCmdString.Split(',');
@@ -913,13 +913,13 @@ namespace IT8615
                     }
                     else
                     {
-                        // liRetval counts consecutive failed reads across all three queries, and
+                        // liFailCount counts consecutive failed reads across all three queries, and
                         // any successful read resets it to zero. For example, FETC? fails (1),
                         // INP? fails (2), the status read fails (3), and the next pass's FETC?
                         // fails (4). That is more than 3, so the loop stops and flags a device
                         // error.
-                        liRetval++;
-                        if (liRetval > 3)
+                        liFailCount++;
+                        if (liFailCount > 3)
                         {
                             lbErrDevice = true;
                             // Breaking out inside the try still runs the finally, so LockSession
@@ -933,7 +933,7 @@ namespace IT8615
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, 
                         "INP?", lbRetData) == 1)
                     {
-                        liRetval = 0;
+                        liFailCount = 0;
                         String lsResult = System.Text.Encoding.Default.GetString(lbRetData, 0, 255);
                         // NULs and whitespace are trimmed first. Only a reply of exactly "1"
                         // counts as input on, and anything else, including an empty reply, counts
@@ -950,8 +950,8 @@ namespace IT8615
                     }
                     else
                     {
-                        liRetval++;
-                        if (liRetval > 3)
+                        liFailCount++;
+                        if (liFailCount > 3)
                         {
                             lbErrDevice = true;
                             break;
@@ -962,7 +962,7 @@ namespace IT8615
                     //读取状态寄存器
                     if (IteVirtualLayerClass.IteLoad_GetStatQuesCond(FiHardwareAddr, lbRetData) == 1)
                     {
-                        liRetval = 0;
+                        liFailCount = 0;
                         String lsResult = System.Text.Encoding.Default.GetString(lbRetData, 0, 255);
                         lsCmdString = lsResult.Trim('\0');
                         // An empty reply keeps the previous iQuesStatus instead of converting an
@@ -974,8 +974,8 @@ namespace IT8615
                     }
                     else
                     {
-                        liRetval++;
-                        if (liRetval > 3)
+                        liFailCount++;
+                        if (liFailCount > 3)
                         {
                             lbErrDevice = true;
                             break;

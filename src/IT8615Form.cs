@@ -28,10 +28,10 @@ namespace IT8615
         /// </summary>
         [DllImport("kernel32")]
         private static extern int GetLocaleInfo(
-            int d,
-            int s,
-            StringBuilder k,
-            int dd);
+            int Locale,
+            int LCType,
+            StringBuilder lpLCData,
+            int cchData);
 
         private int FiHardwareAddr;   // 仪器的機械地址值
 
