@@ -30,7 +30,7 @@ namespace IT8615
                 FbFirstRun = true;
 
                 byte[] bytValue = new byte[255];
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, ("SYST:MODE?"), bytValue) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SYST:MODE?", bytValue) == 1)
                 {
                     string stmpValue = System.Text.Encoding.Default.GetString(bytValue, 0, 255);
                     sTemp = stmpValue.Trim(new char[] { '\0' }).Trim();

@@ -509,7 +509,7 @@ namespace IT8615
 				}
 				// The 255-byte buffer is zero-filled beyond the reply, so trailing NUL characters
 				// are trimmed before the reply is split on commas.
-				string strIDN = System.Text.UTF8Encoding.Default.GetString(pucReadBuffer, 0, 255);
+				string strIDN = System.Text.Encoding.Default.GetString(pucReadBuffer, 0, 255);
 				string strTrimed = strIDN.Trim('\0');
 				string[] strList = strTrimed.Split(',');
 				cbxARange.Items.Clear();

@@ -77,7 +77,7 @@ namespace IT8615
                 FProgramThread = new System.Threading.Thread(ProgramThread);
                 // As a background thread it does not keep the process alive when the form closes.
                 FProgramThread.IsBackground = true;
-                FProgramThread.Start((object)sThreadData);
+                FProgramThread.Start(sThreadData);
                 SetProgramRunFormStatue(true);
             }
         }
@@ -413,7 +413,7 @@ namespace IT8615
             }
             catch (Exception e)
             {
-                MessageBox.Show(FlanguageList["ExportFail"] + "\r\n" + e.Message.ToString());
+                MessageBox.Show(FlanguageList["ExportFail"] + "\r\n" + e.Message);
                 return;
             }
             MessageBox.Show(FlanguageList["ExportFinished"]);

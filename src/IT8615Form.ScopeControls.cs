@@ -110,13 +110,13 @@ namespace IT8615
                 if (rdbKnobSelectTLev.Checked)
                 {
                     axiKnobSet.PositionPercent = FScopeBaseParamter.iVRangePrice;
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fV_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fV_Range * 5);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fV_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fV_Trig;
                     axiKnobSet.PositionDisplayUnits = "V";
                     // Knob values are in real units (V or A). GetScopeValueFromActualValue scales
                     // them to graph coordinates using the full ±5-division span.
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fV_Range * 5));
+                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
                     SetScopTrigLevel(ScopeValueFromActualValue);
 
                 }
@@ -142,11 +142,11 @@ namespace IT8615
                 if (rdbKnobSelectTLev.Checked)
                 {
                     axiKnobSet.PositionPercent = FScopeBaseParamter.iARangePrice;
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fA_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fA_Range * 5);
-                    axiKnobSet.Position = (Double)(FScopeBaseParamter.fA_Trig);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fA_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
+                    axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fA_Range * 5));
+                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
                     SetScopTrigLevel(ScopeValueFromActualValue);
 
                 }
@@ -295,14 +295,14 @@ namespace IT8615
                     // The knob limits are only rebound when the knob is editing something scaled
                     // by the voltage range. Because the knob was just set to "none" above, this
                     // branch normally does nothing.
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fV_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fV_Range * 5);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fV_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                 }
                 Double ScopeValue = 0;
                 // The existing voltage base is re-projected onto the new scale. For example, a
                 // base of 3 V on 1 V/div (span 5) moves to a different graph position than on 10
                 // V/div (span 50).
-                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, (Double)(FScopeBaseParamter.fV_Range * 5));
+                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, FScopeBaseParamter.fV_Range * 5);
                 SetScopeVoltageBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceU.Checked)
                 {
@@ -393,13 +393,13 @@ namespace IT8615
                 lblAR.Text = cbxARange.Text + "/";
                 if (rdbKnobSelectA.Checked || (rdbKnobSelectTLev.Checked && rdbTrigSourceA.Checked))
                 {
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fA_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fA_Range * 5);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fA_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                 }
                 Double ScopeValue = 0;
                 // The current base is re-projected onto the new ±5-division current span. The
                 // trigger marker is then moved to the same value if it is current-triggered.
-                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, (Double)(FScopeBaseParamter.fA_Range * 5));
+                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, FScopeBaseParamter.fA_Range * 5);
                 SetScopeCurrentBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceA.Checked)
                 {
@@ -487,9 +487,9 @@ namespace IT8615
                 // ±5 divisions, so 2 ms/div gives -10..+10 ms.
                 if (rdbKnobSelectTDel.Checked)
                 {
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fTime_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fTime_Range * 5);
-                    Double ScopeValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, (Double)(FScopeBaseParamter.fTime_Range * 5));
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fTime_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fTime_Range * 5;
+                    Double ScopeValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
                     SetScopeTimeDelayValue(ScopeValue);
                     zedScopeGraph.AxisChange();
                     zedScopeGraph.Refresh();
@@ -533,7 +533,7 @@ namespace IT8615
                     }
                     FScopeBaseParamter.fV_Base = ActualValue;
                     lblBaseU.Text = String.Format("{0:F3}V", FScopeBaseParamter.fV_Base);
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, (Double)(FScopeBaseParamter.fV_Range * 5));
+                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fV_Range * 5);
                     SetScopeVoltageBaseValue(ScopeValueFromActualValue);
                     // After the voltage base changes, the instrument's trigger voltage is read
                     // back, since it may have changed.
@@ -578,7 +578,7 @@ namespace IT8615
                     {
                         lblBaseA.Text = String.Format("{0:F3}A", FScopeBaseParamter.fA_Base);
                     }
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, (Double)(FScopeBaseParamter.fA_Range * 5));
+                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fA_Range * 5);
                     SetScopeCurrentBaseValue(ScopeValueFromActualValue);
                     Array.Clear(recvbuf, 0, recvbuf.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "WAVE:TRIG:CURR?", recvbuf) == 1)
@@ -622,7 +622,7 @@ namespace IT8615
                         // ActualValue is reused here to hold the graph-scaled value passed to
                         // SetScopTrigLevel below. If neither trigger source is checked, the raw
                         // knob value is passed instead.
-                        ActualValue = GetScopeValueFromActualValue(ActualValue, (Double)(FScopeBaseParamter.fV_Range * 5));
+                        ActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fV_Range * 5);
                     }
                     else if (rdbTrigSourceA.Checked)
                     {
@@ -640,7 +640,7 @@ namespace IT8615
                         {
                             lblTrigA.Text = String.Format("{0:F3}A", FScopeBaseParamter.fA_Trig);
                         }
-                        ActualValue = GetScopeValueFromActualValue(ActualValue, (Double)(FScopeBaseParamter.fA_Range * 5));
+                        ActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fA_Range * 5);
                     }
                     SetScopTrigLevel(ActualValue);
                 }
@@ -688,7 +688,7 @@ namespace IT8615
                     {
                         lblTrigDelay.Text = String.Format("{0:F1}s", FScopeBaseParamter.fTrigDelay / 1000);
                     }
-                    Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, (Double)(FScopeBaseParamter.fTime_Range * 5));
+                    Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
                     SetScopeTimeDelayValue(ScopeValueFromActualValue);
                 }
                 finally
@@ -761,12 +761,12 @@ namespace IT8615
             try
             {
                 axiKnobSet.PositionPercent = FScopeBaseParamter.iVRangePrice;
-                axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fV_Range * 5);
-                axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fV_Range * 5);
+                axiKnobSet.PositionMax = FScopeBaseParamter.fV_Range * 5;
+                axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                 axiKnobSet.Position = FScopeBaseParamter.fV_Base;
                 FScopeBaseParamter.iKnobSelect = 1;
                 axiKnobSet.PositionDisplayUnits = "V";
-                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fV_Range * 5));
+                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
                 SetScopeVoltageBaseValue(ScopeValueFromActualValue);
                 SetTrigLevelLabelStatue(false);
                 SetTrigDelayLabelStatue(false);
@@ -789,12 +789,12 @@ namespace IT8615
             try
             {
                 axiKnobSet.PositionPercent = FScopeBaseParamter.iARangePrice;
-                axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fA_Range * 5);
-                axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fA_Range * 5);
+                axiKnobSet.PositionMax = FScopeBaseParamter.fA_Range * 5;
+                axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                 axiKnobSet.Position = FScopeBaseParamter.fA_Base;
                 FScopeBaseParamter.iKnobSelect = 2;
                 axiKnobSet.PositionDisplayUnits = "A";
-                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fA_Range * 5));
+                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
                 SetScopeCurrentBaseValue(ScopeValueFromActualValue);
                 SetTrigLevelLabelStatue(false);
                 SetTrigDelayLabelStatue(false);
@@ -820,22 +820,22 @@ namespace IT8615
                 if (rdbTrigSourceU.Checked)
                 {
                     axiKnobSet.PositionPercent = FScopeBaseParamter.iVRangePrice;
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fV_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fV_Range * 5);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fV_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fV_Trig;
                     axiKnobSet.PositionDisplayUnits = "V";
-                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fV_Range * 5));
+                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
                     SetScopTrigLevel(ScopeValueFromActualValue);
 
                 }
                 else if (rdbTrigSourceA.Checked)
                 {
                     axiKnobSet.PositionPercent = FScopeBaseParamter.iARangePrice;
-                    axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fA_Range * 5);
-                    axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fA_Range * 5);
+                    axiKnobSet.PositionMax = FScopeBaseParamter.fA_Range * 5;
+                    axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, (Double)(FScopeBaseParamter.fA_Range * 5));
+                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
                     SetScopTrigLevel(ScopeValueFromActualValue);
                 }
                 SetTrigDelayLabelStatue(false);
@@ -871,11 +871,11 @@ namespace IT8615
                 // The delay knob works in ms over ±5 time divisions. For example, 10 ms/div gives
                 // -50..+50 ms.
                 axiKnobSet.PositionPercent = FScopeBaseParamter.iTimeRangePrice;
-                axiKnobSet.PositionMax = (Double)(FScopeBaseParamter.fTime_Range * 5);
-                axiKnobSet.PositionMin = (Double)(-FScopeBaseParamter.fTime_Range * 5);
+                axiKnobSet.PositionMax = FScopeBaseParamter.fTime_Range * 5;
+                axiKnobSet.PositionMin = -FScopeBaseParamter.fTime_Range * 5;
                 axiKnobSet.Position = FScopeBaseParamter.fTrigDelay;
                 axiKnobSet.PositionDisplayUnits = "ms";
-                Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, (Double)(FScopeBaseParamter.fTime_Range * 5));
+                Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
                 SetScopeTimeDelayValue(ScopeValueFromActualValue);
                 SetTrigLevelLabelStatue(false);
                 FScopeBaseParamter.iKnobSelect = 4;

@@ -255,7 +255,7 @@ namespace IT8615
             {
                 GlobalVariable.LockSession.WaitOne();
                 IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "MEAS:CURR:AMPL:HOLD 0");
-                FDeviceSettingProperty.SystemSetupProperty.iPeakHoldMode = 0; ;
+                FDeviceSettingProperty.SystemSetupProperty.iPeakHoldMode = 0;
             }
             finally
             {
