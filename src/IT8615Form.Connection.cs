@@ -709,8 +709,7 @@ namespace IT8615
             // returned here. It is kept in FsCSV.
             StringBuilder lpLCData = new StringBuilder(255);
             GetLocaleInfo(0x800, 0xC, lpLCData, 255);
-            string str = lpLCData.ToString();
-            FsCSV = str.ToCharArray()[0];
+            FsCSV = lpLCData.ToString()[0];
 
             InitForm();
             InitMeterDisplayList();

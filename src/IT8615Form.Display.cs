@@ -527,7 +527,6 @@ namespace IT8615
             //更新波形图
             LineItem lLineItem = null;
             TextObj lTextObj = null;
-            double ld_ScopeValue = 0;
 
             if (rdbAPlotVisible.Checked || rdbVAPlotVisible.Checked)
             {
@@ -539,8 +538,7 @@ namespace IT8615
             // The full scale passed is five times the per-division range, i.e. half the screen
             // height. Example: 2 V/div gives plus or minus 10 V. The base marker is updated even
             // while that channel is hidden.
-            ld_ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, FScopeBaseParamter.fA_Range * 5);
-            SetScopeCurrentBaseValue(ld_ScopeValue);
+            SetScopeCurrentBaseValue(GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, FScopeBaseParamter.fA_Range * 5));
 
             if (rdbVPlotVisible.Checked || rdbVAPlotVisible.Checked)
             {
@@ -549,8 +547,7 @@ namespace IT8615
                 lTextObj = zedScopeGraph.GraphPane.GraphObjList["BaseVolt"] as TextObj;
                 if (lTextObj != null) lTextObj.IsVisible = true;
             }
-            ld_ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, FScopeBaseParamter.fV_Range * 5);
-            SetScopeVoltageBaseValue(ld_ScopeValue);
+            SetScopeVoltageBaseValue(GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, FScopeBaseParamter.fV_Range * 5));
 
             //更新波形参数区
             lblBaseU.Text = string.Format("{0:F3}V", FScopeBaseParamter.fV_Base);

@@ -18,8 +18,7 @@ namespace IT8615
 		private void InitMeterDisplayList()
 		{
 			try{
-				ctlMeterCell MeterCell = null;
-				MeterCell = new ctlMeterCell();
+				ctlMeterCell MeterCell = new ctlMeterCell();
 				MeterCell.Caption = "P";
 				MeterCell.CurrentValue = 0.0;
 				// Price is set per reading, so readings in one list can differ here, such as Pmax
@@ -356,8 +355,7 @@ namespace IT8615
 		/// </summary>
 		private double GetScopeValueFromActualValue(double fAcutalValue,double fRangeValue)
 		{
-			double fRet = fAcutalValue/fRangeValue*127.0;
-			return fRet;
+			return fAcutalValue/fRangeValue*127.0;
 		}
 		/// <summary>
 		/// Scales a time to the horizontal units, where the full range maps to 250. For example, 2
@@ -365,8 +363,7 @@ namespace IT8615
 		/// </summary>
 		private double GetScopeTimeBaseFromActualValue(double fAcutalValue,double fRangeValue)
 		{
-			double fRet = fAcutalValue/fRangeValue*250.0;
-			return fRet;
+			return fAcutalValue/fRangeValue*250.0;
 		}
 		/// <summary>
 		/// The value must already be in plot units. The label is pinned to the left edge at X =

@@ -116,8 +116,7 @@ namespace IT8615
                     axiKnobSet.PositionDisplayUnits = "V";
                     // Knob values are in real units (V or A). GetScopeValueFromActualValue scales
                     // them to graph coordinates using the full ±5-division span.
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
-                    SetScopTrigLevel(ScopeValueFromActualValue);
+                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
 
                 }
                 // The trigger source is stored only after the instrument has accepted the command.
@@ -146,8 +145,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
-                    SetScopTrigLevel(ScopeValueFromActualValue);
+                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
 
                 }
                 FScopeBaseParamter.sTrigSource = "curr";
@@ -298,11 +296,10 @@ namespace IT8615
                     axiKnobSet.PositionMax = FScopeBaseParamter.fV_Range * 5;
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                 }
-                Double ScopeValue = 0;
                 // The existing voltage base is re-projected onto the new scale. For example, a
                 // base of 3 V on 1 V/div (span 5) moves to a different graph position than on 10
                 // V/div (span 50).
-                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, FScopeBaseParamter.fV_Range * 5);
+                Double ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fV_Base, FScopeBaseParamter.fV_Range * 5);
                 SetScopeVoltageBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceU.Checked)
                 {
@@ -396,10 +393,9 @@ namespace IT8615
                     axiKnobSet.PositionMax = FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                 }
-                Double ScopeValue = 0;
                 // The current base is re-projected onto the new ±5-division current span. The
                 // trigger marker is then moved to the same value if it is current-triggered.
-                ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, FScopeBaseParamter.fA_Range * 5);
+                Double ScopeValue = GetScopeValueFromActualValue(FScopeBaseParamter.fA_Base, FScopeBaseParamter.fA_Range * 5);
                 SetScopeCurrentBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceA.Checked)
                 {
@@ -489,8 +485,7 @@ namespace IT8615
                 {
                     axiKnobSet.PositionMax = FScopeBaseParamter.fTime_Range * 5;
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fTime_Range * 5;
-                    Double ScopeValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
-                    SetScopeTimeDelayValue(ScopeValue);
+                    SetScopeTimeDelayValue(GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5));
                     zedScopeGraph.AxisChange();
                     zedScopeGraph.Refresh();
                 }
@@ -533,8 +528,7 @@ namespace IT8615
                     }
                     FScopeBaseParamter.fV_Base = ActualValue;
                     lblBaseU.Text = String.Format("{0:F3}V", FScopeBaseParamter.fV_Base);
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fV_Range * 5);
-                    SetScopeVoltageBaseValue(ScopeValueFromActualValue);
+                    SetScopeVoltageBaseValue(GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fV_Range * 5));
                     // After the voltage base changes, the instrument's trigger voltage is read
                     // back, since it may have changed.
                     Array.Clear(recvbuf, 0, recvbuf.Length);
@@ -578,8 +572,7 @@ namespace IT8615
                     {
                         lblBaseA.Text = String.Format("{0:F3}A", FScopeBaseParamter.fA_Base);
                     }
-                    Double ScopeValueFromActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fA_Range * 5);
-                    SetScopeCurrentBaseValue(ScopeValueFromActualValue);
+                    SetScopeCurrentBaseValue(GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fA_Range * 5));
                     Array.Clear(recvbuf, 0, recvbuf.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "WAVE:TRIG:CURR?", recvbuf) == 1)
                     {
@@ -688,8 +681,7 @@ namespace IT8615
                     {
                         lblTrigDelay.Text = String.Format("{0:F1}s", FScopeBaseParamter.fTrigDelay / 1000);
                     }
-                    Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
-                    SetScopeTimeDelayValue(ScopeValueFromActualValue);
+                    SetScopeTimeDelayValue(GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5));
                 }
                 finally
                 {
@@ -766,8 +758,7 @@ namespace IT8615
                 axiKnobSet.Position = FScopeBaseParamter.fV_Base;
                 FScopeBaseParamter.iKnobSelect = 1;
                 axiKnobSet.PositionDisplayUnits = "V";
-                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
-                SetScopeVoltageBaseValue(ScopeValueFromActualValue);
+                SetScopeVoltageBaseValue(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
                 SetTrigLevelLabelStatue(false);
                 SetTrigDelayLabelStatue(false);
                 // The lock is only taken just before the write. If something throws earlier, the
@@ -794,8 +785,7 @@ namespace IT8615
                 axiKnobSet.Position = FScopeBaseParamter.fA_Base;
                 FScopeBaseParamter.iKnobSelect = 2;
                 axiKnobSet.PositionDisplayUnits = "A";
-                Double ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
-                SetScopeCurrentBaseValue(ScopeValueFromActualValue);
+                SetScopeCurrentBaseValue(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
                 SetTrigLevelLabelStatue(false);
                 SetTrigDelayLabelStatue(false);
                 GlobalVariable.LockSession.WaitOne();
@@ -816,7 +806,6 @@ namespace IT8615
             axiKnobSet.Enabled = true;
             try
             {
-                Double ScopeValueFromActualValue = 0;
                 if (rdbTrigSourceU.Checked)
                 {
                     axiKnobSet.PositionPercent = FScopeBaseParamter.iVRangePrice;
@@ -824,8 +813,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fV_Trig;
                     axiKnobSet.PositionDisplayUnits = "V";
-                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5);
-                    SetScopTrigLevel(ScopeValueFromActualValue);
+                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
 
                 }
                 else if (rdbTrigSourceA.Checked)
@@ -835,8 +823,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    ScopeValueFromActualValue = GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5);
-                    SetScopTrigLevel(ScopeValueFromActualValue);
+                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
                 }
                 SetTrigDelayLabelStatue(false);
             }
@@ -875,8 +862,7 @@ namespace IT8615
                 axiKnobSet.PositionMin = -FScopeBaseParamter.fTime_Range * 5;
                 axiKnobSet.Position = FScopeBaseParamter.fTrigDelay;
                 axiKnobSet.PositionDisplayUnits = "ms";
-                Double ScopeValueFromActualValue = GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5);
-                SetScopeTimeDelayValue(ScopeValueFromActualValue);
+                SetScopeTimeDelayValue(GetScopeTimeBaseFromActualValue(FScopeBaseParamter.fTrigDelay, FScopeBaseParamter.fTime_Range * 5));
                 SetTrigLevelLabelStatue(false);
                 FScopeBaseParamter.iKnobSelect = 4;
                 GlobalVariable.LockSession.WaitOne();
