@@ -54,19 +54,19 @@ namespace IT8615
             // iOperationMode is kept.
             if (this.btnCC.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
-                sThreadData.iOperationMode = 0;
+                sThreadData.iOperationMode = (int)enumOperationMode.Current;
             }
             else if (this.btnCV.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
-                sThreadData.iOperationMode = 1;
+                sThreadData.iOperationMode = (int)enumOperationMode.Voltage;
             }
             else if (this.btnCR.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
-                sThreadData.iOperationMode = 2;
+                sThreadData.iOperationMode = (int)enumOperationMode.Resistance;
             }
             else if (this.btnCW.ColorTable == DevComponents.DotNetBar.eButtonColor.OrangeWithBackground)
             {
-                sThreadData.iOperationMode = 3;
+                sThreadData.iOperationMode = (int)enumOperationMode.Power;
             }
 
             sThreadData.ProgramData = FProgramData;
