@@ -233,7 +233,7 @@ namespace IT8615
         #region"Harmonic 页面"
 
         /// <summary>
-        /// 保存 "示波器波形图" grfScopeGraph 或者 "谐波直方图" grfHarmonicsBar
+        /// 保存 "示波器波形图" zedScopeGraph 或者 "谐波直方图" chartBar
         /// </summary>
         private void mnusaveScope_Click(object sender, EventArgs e)
         {

@@ -114,8 +114,8 @@ namespace IT8615
         /// </summary>
         private bool FbProtect;  // 记录是否有报警出现
         /// <summary>
-        /// When this is true, a load key press may change the load. When it is false, the press
-        /// must leave the load setting unchanged.
+        /// Set when a key is pressed on the scope knob, so the position change that follows is sent
+        /// to the instrument at once; mouse drags are sent only when they finish.
         /// </summary>
         private bool FbKeyChangePosition;  //负载按键效应 为真是可以改变负载
 
