@@ -732,7 +732,7 @@ namespace IT8615
             // 20) and three gaps between four tiles. Example: panel 820 wide, tile 180 wide gives
             // (820 - 720 - 20) / 3 = 26 px. If the panel is narrower than four tiles plus 20, the
             // gap goes negative and tiles overlap.
-            int li_Maring = (this.superTabControlPanelMeter.Width - 4 * li_CellWidth - 20) / 3;
+            int li_Margin = (this.superTabControlPanelMeter.Width - 4 * li_CellWidth - 20) / 3;
 
             foreach (CustomControl.ctlMeterCell mc in FlMeterCellList)
             {
@@ -750,7 +750,7 @@ namespace IT8615
                 }
                 else
                 {
-                    li_Left = li_Left + li_CellWidth + li_Maring;
+                    li_Left = li_Left + li_CellWidth + li_Margin;
                 }
             }
 

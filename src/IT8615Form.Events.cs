@@ -1235,8 +1235,7 @@ namespace IT8615
                     {
                         // StopProgram ends by aborting FProgramThread, which is this thread,
                         // so nothing after this Invoke can be relied on to run.
-                        UpdateCommnuicationError UC = new UpdateCommnuicationError(StopProgram);
-                        this.Invoke(UC);
+                        this.Invoke(new MethodInvoker(StopProgram));
                     }
                 }
                 catch

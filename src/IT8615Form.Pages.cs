@@ -282,7 +282,7 @@ namespace IT8615
 			li = zedScopeGraph.GraphPane.AddCurve("ChannelA",ppl,Color.Yellow,SymbolType.None);
 			li.IsVisible = false;			
 
-			// The trigger and delay markers start hidden. SetScopTrigLevel and
+			// The trigger and delay markers start hidden. SetScopeTrigLevel and
 			// SetScopeTimeDelayValue make them visible.
 			title = new TextObj("T",1,-30);
 			title.Tag = "TrigLevel";
@@ -353,17 +353,17 @@ namespace IT8615
 		/// value. In double arithmetic, a range of zero gives infinity or NaN instead of an
 		/// exception.
 		/// </summary>
-		private double GetScopeValueFromActualValue(double fAcutalValue,double fRangeValue)
+		private double GetScopeValueFromActualValue(double fActualValue,double fRangeValue)
 		{
-			return fAcutalValue/fRangeValue*127.0;
+			return fActualValue/fRangeValue*127.0;
 		}
 		/// <summary>
 		/// Scales a time to the horizontal units, where the full range maps to 250. For example, 2
 		/// ms on a 4 ms range gives 125.
 		/// </summary>
-		private double GetScopeTimeBaseFromActualValue(double fAcutalValue,double fRangeValue)
+		private double GetScopeTimeBaseFromActualValue(double fActualValue,double fRangeValue)
 		{
-			return fAcutalValue/fRangeValue*250.0;
+			return fActualValue/fRangeValue*250.0;
 		}
 		/// <summary>
 		/// The value must already be in plot units. The label is pinned to the left edge at X =
@@ -432,7 +432,7 @@ namespace IT8615
 		/// 250, at a height already given in plot units. Existing points are cleared first so only
 		/// one line remains.
 		/// </summary>
-		private void SetScopTrigLevel(double fValue)
+		private void SetScopeTrigLevel(double fValue)
 		{	
 			TextObj tObj;
 			tObj = this.zedScopeGraph.GraphPane.GraphObjList["TrigLevel"] as TextObj;

@@ -18,7 +18,7 @@ namespace IT8615
 
         private delegate void UpdateHarmonicsListValue(HARMonicsDataField hmdata);
         private delegate void UpdateScopeValue(ScopeDataField wavedata);
-        private delegate void UpdateCommnuicationError();
+        private delegate void UpdateCommunicationError();
         private delegate void UpdateProgramRowThread(int iCount, double fSetValue, int iRow);
         #endregion
 

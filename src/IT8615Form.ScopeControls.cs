@@ -116,7 +116,7 @@ namespace IT8615
                     axiKnobSet.PositionDisplayUnits = "V";
                     // Knob values are in real units (V or A). GetScopeValueFromActualValue scales
                     // them to graph coordinates using the full ±5-division span.
-                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
+                    SetScopeTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
 
                 }
                 // The trigger source is stored only after the instrument has accepted the command.
@@ -145,7 +145,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
+                    SetScopeTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
 
                 }
                 FScopeBaseParamter.sTrigSource = "curr";
@@ -305,7 +305,7 @@ namespace IT8615
                 {
                     // The trigger marker is given the base's scaled value, not one computed from
                     // fV_Trig.
-                    SetScopTrigLevel(ScopeValue);
+                    SetScopeTrigLevel(ScopeValue);
                 }
                 zedScopeGraph.AxisChange();
                 zedScopeGraph.Refresh();
@@ -399,7 +399,7 @@ namespace IT8615
                 SetScopeCurrentBaseValue(ScopeValue);
                 if (rdbKnobSelectTLev.Checked && rdbTrigSourceA.Checked)
                 {
-                    SetScopTrigLevel(ScopeValue);
+                    SetScopeTrigLevel(ScopeValue);
                 }
                 zedScopeGraph.AxisChange();
                 zedScopeGraph.Refresh();
@@ -613,7 +613,7 @@ namespace IT8615
                         FScopeBaseParamter.fV_Trig = ActualValue;
                         lblTrigV.Text = String.Format("{0:F3}V", FScopeBaseParamter.fV_Trig);
                         // ActualValue is reused here to hold the graph-scaled value passed to
-                        // SetScopTrigLevel below. If neither trigger source is checked, the raw
+                        // SetScopeTrigLevel below. If neither trigger source is checked, the raw
                         // knob value is passed instead.
                         ActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fV_Range * 5);
                     }
@@ -635,7 +635,7 @@ namespace IT8615
                         }
                         ActualValue = GetScopeValueFromActualValue(ActualValue, FScopeBaseParamter.fA_Range * 5);
                     }
-                    SetScopTrigLevel(ActualValue);
+                    SetScopeTrigLevel(ActualValue);
                 }
                 finally
                 {
@@ -813,7 +813,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fV_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fV_Trig;
                     axiKnobSet.PositionDisplayUnits = "V";
-                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
+                    SetScopeTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fV_Range * 5));
 
                 }
                 else if (rdbTrigSourceA.Checked)
@@ -823,7 +823,7 @@ namespace IT8615
                     axiKnobSet.PositionMin = -FScopeBaseParamter.fA_Range * 5;
                     axiKnobSet.Position = FScopeBaseParamter.fA_Trig;
                     axiKnobSet.PositionDisplayUnits = "A";
-                    SetScopTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
+                    SetScopeTrigLevel(GetScopeValueFromActualValue(axiKnobSet.Position, FScopeBaseParamter.fA_Range * 5));
                 }
                 SetTrigDelayLabelStatue(false);
             }

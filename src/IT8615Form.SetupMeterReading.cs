@@ -634,7 +634,7 @@ namespace IT8615
         /// Runs on the UI thread after polling has stopped. It holds LockMeterData while it reports
         /// the failure and unlinks the device.
         /// </summary>
-        private void updateCommnuicationError()
+        private void updateCommunicationError()
         {
             try
             {
@@ -1012,11 +1012,11 @@ namespace IT8615
 
             if (lbErrDevice)
             {
-                // The error is reported on the UI thread, where updateCommnuicationError shows the
+                // The error is reported on the UI thread, where updateCommunicationError shows the
                 // message and unlinks the device. The loop has already exited at this point.
                 if (InvokeRequired)
                 {
-                    UpdateCommnuicationError lcUpdateErr = new UpdateCommnuicationError(updateCommnuicationError);
+                    UpdateCommunicationError lcUpdateErr = new UpdateCommunicationError(updateCommunicationError);
                     Invoke(lcUpdateErr);
                 }
             }
