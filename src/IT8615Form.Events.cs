@@ -164,7 +164,7 @@ namespace IT8615
             // 创建Excel文件的路径
             SaveFileDialog sfdDialog = new SaveFileDialog();
 
-            sfdDialog.Filter = "Execl files (*.xls)|*.xls";
+            sfdDialog.Filter = "Excel files (*.xls)|*.xls";
             sfdDialog.FilterIndex = 0;
             sfdDialog.RestoreDirectory = true;
             sfdDialog.CreatePrompt = true;
