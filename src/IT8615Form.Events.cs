@@ -1132,11 +1132,11 @@ namespace IT8615
         {
             try
             {
-                CProgramThreadData ProgramData = (CProgramThreadData)obj;
-                for (int iRunCount = 0; iRunCount < ProgramData.ProgramData.iLoopCount; iRunCount++)
+                CProgramThreadData ThreadData = (CProgramThreadData)obj;
+                for (int iRunCount = 0; iRunCount < ThreadData.ProgramData.iLoopCount; iRunCount++)
                 {
                     int iCurrentRow = 1;
-                    foreach (CProgramListData RowData in ProgramData.ProgramData.lProgramDataList)
+                    foreach (CProgramListData RowData in ThreadData.ProgramData.lProgramDataList)
                     {
                         GlobalVariable.LockSession.WaitOne();
                         try
@@ -1152,7 +1152,7 @@ namespace IT8615
                             strSetTemp = strSetTemp.Replace(FsDecimalPoint, ".");
                             // An iOperationMode matching none of the four cases sends no set
                             // value, but the PF and input commands for the row are still written.
-                            switch (ProgramData.iOperationMode)
+                            switch (ThreadData.iOperationMode)
                             {
                                 case (int)IT8615Form.enumOperationMode.Current:
                                     {

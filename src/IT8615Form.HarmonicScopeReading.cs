@@ -25,10 +25,10 @@ namespace IT8615
                 ctlHarmonicUTHD.CurrentValue = hmdata.fUTHD * 100;
                 ctlHarmonicUrms.CurrentValue = hmdata.fUrms;
                 // These labels 0 to 50 become the X values of the bar chart.
-                string[] FundamentalWave = new string[i];
+                string[] HarmonicOrder = new string[i];
                 for (int j = 0; j < i; j++)
                 {
-                    FundamentalWave[j] = j.ToString();
+                    HarmonicOrder[j] = j.ToString();
                     this.GriHarmonics.Rows[j].Cells[0].Value = j.ToString();
                     // An order the device left blank is shown as zero instead of being parsed.
                     if (!string.IsNullOrEmpty(hmdata.VOLT[j]))
@@ -75,7 +75,7 @@ namespace IT8615
                 }
                 // The two arrays must be the same length, 51 here, for the X and Y values to bind
                 // pairwise.
-                chartBar.Series["V"].Points.DataBindXY(FundamentalWave, DISTIOrder);
+                chartBar.Series["V"].Points.DataBindXY(HarmonicOrder, DISTIOrder);
 
             }
             catch (Exception)

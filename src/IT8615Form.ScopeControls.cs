@@ -86,11 +86,11 @@ namespace IT8615
             // Column 0 is fixed at 60 px, and the rest of the width, less a 70 px margin, is split
             // evenly. For example, width 370 with 4 columns gives (370-70)/3 = 100 px each. The
             // grid is assumed to have exactly 4 columns.
-            int Width = (GriHarmonics.Width - 70) / (GriHarmonics.Columns.Count - 1);
+            int iWidth = (GriHarmonics.Width - 70) / (GriHarmonics.Columns.Count - 1);
             GriHarmonics.Columns[0].Width = 60;
-            GriHarmonics.Columns[1].Width = Width;
-            GriHarmonics.Columns[2].Width = Width;
-            GriHarmonics.Columns[3].Width = Width;
+            GriHarmonics.Columns[1].Width = iWidth;
+            GriHarmonics.Columns[2].Width = iWidth;
+            GriHarmonics.Columns[3].Width = iWidth;
         }
 
 
@@ -728,18 +728,18 @@ namespace IT8615
         {
             // The panel width, less 40 px, is split into four slots with a 10 px offset. For
             // example, width 440 gives 100 px slots, with labels at 110, 210 and 310.
-            int Width = (panScopeParamter1.Width - 40) / 4;
-            lblAR.Left = Width + 10;
-            lblTrigDelay.Left = Width * 2 + 10;
-            lblTrigDivTime.Left = Width * 3 + 10;
+            int iWidth = (panScopeParamter1.Width - 40) / 4;
+            lblAR.Left = iWidth + 10;
+            lblTrigDelay.Left = iWidth * 2 + 10;
+            lblTrigDivTime.Left = iWidth * 3 + 10;
         }
 
         private void panScopeParamter2_Resize(object sender, EventArgs e)
         {
-            int Width = (panScopeParamter2.Width - 40) / 4;
-            lblTrigV.Left = Width + 10;
-            lblBaseA.Left = Width * 2 + 10;
-            lblTrigA.Left = Width * 3 + 10;
+            int iWidth = (panScopeParamter2.Width - 40) / 4;
+            lblTrigV.Left = iWidth + 10;
+            lblBaseA.Left = iWidth * 2 + 10;
+            lblTrigA.Left = iWidth * 3 + 10;
         }
 
         /// <summary>
